@@ -39,14 +39,14 @@ namespace dial_up_net
         /// allocated large enough; len reports how many were written.
         /// </summary>
         [DllImport("dial_up.dll", EntryPoint = "get_ip")]
-        public static extern byte get_ip(char[] ip, out byte len);
+        public static extern byte get_ip([Out] char[] ip, out byte len);
 
         [DllImport("dial_up.dll", EntryPoint = "get_mask")]
-        public static extern byte get_mask(char[] mask, out byte len);
+        public static extern byte get_mask([Out] char[] mask, out byte len);
 
         [DllImport("dial_up.dll", EntryPoint = "get_gateway")]
-        public static extern byte get_gateway(char[] gateway, out byte len);
+        public static extern byte get_gateway([Out] char[] gateway, out byte len);
         [DllImport("dial_up.dll", EntryPoint = "get_dns")]
-        public static extern byte get_dns(char[] dns, out byte len);
+        public static extern byte get_dns([Out] char[] dns, out byte len);
     }
 }

@@ -13,12 +13,16 @@ public class dial_up_tests
     [Fact]
     public void dials_an_entry_through_the_worker_and_hangs_up()
     {
+        var ip = new char[16];
         Assert.Equal(1, dial_up.start_thread());
         dial_up.set_parameter("lo", "user", "password", "domain");
         run(1);
         Assert.Equal(1, dial_up.get_status());
+        Assert.Equal(1, dial_up.get_ip(ip, out byte len));
+        Assert.Equal("127.0.0.1", new string(ip, 0, len));
         run(2);
         Assert.Equal(0, dial_up.get_status());
+        Assert.Equal(0, dial_up.get_ip(ip, out len));
         Assert.Equal(1, dial_up.stop_thread());
     }
 }
