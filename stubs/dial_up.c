@@ -1,5 +1,5 @@
 /* Stand-in for the Windows dial_up.dll: dials the network interface named as the entry, not a
-   modem, and finds no window, as there is no desktop. */
+   modem, and finds no window: there is no desktop. */
 #include <arpa/inet.h>
 #include <net/if.h>
 #include <pthread.h>
@@ -21,14 +21,13 @@ byte set_parameter(const char *name, const char *user, const char *password, con
 
 static void *work(void *arg)
 {
-    for (; running; usleep(10000))
-    {
-        byte cmd = command;
-        if (cmd == 1 || cmd == 2)
-            status = cmd == 1 && if_nametoindex(entry);
-        if (cmd)
+    for (byte cmd; running; usleep(10000))
+        if ((cmd = command))
+        {
+            if (cmd < 3)
+                status = cmd == 1 && if_nametoindex(entry);
             command = 0;
-    }
+        }
     return arg;
 }
 
@@ -64,7 +63,7 @@ byte get_status(void)
     return status;
 }
 
-/* the entry interface's address, or with request 0 the first name server */
+/* request 0: the first name server */
 static byte address(unsigned long request, char *text, byte *len)
 {
     struct ifreq ifr = {0};

@@ -15,7 +15,7 @@ public class dial_up_tests
     {
         var ip = new char[16];
         Assert.Equal(1, dial_up.start_thread());
-        dial_up.set_parameter("lo", "user", "password", "domain");
+        dial_up.set_parameter("lo", "", "", "");
         run(1);
         Assert.Equal(1, dial_up.get_status());
         Assert.Equal(1, dial_up.get_ip(ip, out byte len));
